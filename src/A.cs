@@ -28,7 +28,7 @@ public class A : MonoBehaviour
 	
 	public GamePiece gp;
 
-	public static string[] animNames;
+	public static string[] animNames = Enum.GetNames(typeof(e));
 
 	
 	void Start(){

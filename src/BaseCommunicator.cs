@@ -154,7 +154,7 @@ public partial class BaseCommunicator : MonoBehaviour
 			HeartBeat h  = HeartBeat.Deserialize(data);
 			if(h.clientId < 0 || h.clientId >= heartBeats.Length)
 				return;
-			heartBeats[h.clientId] = Time.time;
+			heartBeats[h.clientId] = time;
 	} 
 
 
@@ -170,7 +170,7 @@ public partial class BaseCommunicator : MonoBehaviour
 
 	public void  NSspawn(int spawnerId)
 	{
-		SendMessage(NetworkManager.eNR.spawn, RPCMode.Server , BitConverter.GetBytes(spawnerId), false);
+		SendMessage(NetworkManager.eNR.eNRspawn, RPCMode.Server , BitConverter.GetBytes(spawnerId), false);
 	}
 
 
@@ -394,7 +394,7 @@ public partial class BaseCommunicator : MonoBehaviour
 
 
 	public static void NRM32Receive(byte[] data){
-		(new M32Event(M32.Deserialize(data))).Do();
+		(new M32Event(M32Packet.Deserialize(data))).Do();
 	}
 
 
@@ -489,7 +489,7 @@ public partial class BaseCommunicator : MonoBehaviour
 
 
 	[RPC]
-	public void PlayerDisconnect(Network Player)
+	public void PlayerDisconnect(NetworkPlayer Player)
 	{
 		LT loadingText = FindObjectOfType(typeof(LT)) as LT;
 		if (loadingText == null)

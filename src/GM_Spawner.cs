@@ -28,7 +28,7 @@ public class GM_Spawner : MonoBehaviour {
 		_spawn.playerId = GM_Spawner_CS.getCrrID();
 		GM_Spawner_CS.setCrrID(GM_Spawner_CS.getCrrID()+1);
 
-		bc.SendMessage(NetworkManager.eNR.spawn, RPCMode.Server , _spawn.Serialize(),false);
+		bc.SendMessage(NetworkManager.eNR.eNRspawn, RPCMode.Server , _spawn.Serialize(),false);
 		
 	}
 

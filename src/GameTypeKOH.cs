@@ -30,7 +30,7 @@ public class GameTypeKOH : GameTypeTDM {
 	/// hillColorPrev starts at count, which hillColor does not start at, so the two differ on the
 	/// first comparison.
 	/// </summary>
-	HUD_MESH.ImgName hillColor=HUD_MESH.ImgName.hillNentral, hillColorPrev=HUD_MESH.ImgName.count;
+	HUD_MESH.ImgName hillColor=HUD_MESH.ImgName.hillMarkerNeutral, hillColorPrev=HUD_MESH.ImgName.Img_Count;
 	public float hillRadius;
 	/// <summary>
 	/// Keep this equal to hillRadius squared. For example, a radius of 5 gives 25.

@@ -20,7 +20,7 @@ public class HUDFPS : MonoBehaviour
     private float[] fpss;
     private int slot = 0;
     private float frameCounter = 0.0f;
-    private float summer = 0.0f;
+    private float summer = 30.0f;
 
     private double fps = 0.0f;
 
@@ -47,8 +47,8 @@ public class HUDFPS : MonoBehaviour
                 Debug.Log("frame took " + fps + " seconds... " + 1f / fps + " fps");
 
             summer -= fpss[slot] / HISTORY;
-            fpss[slot] = (float)(1.0f / fps) / HISTORY;
-            summer += fpss[slot];
+            fpss[slot] = (float)(1.0f / fps);
+            summer += fpss[slot] / HISTORY;
             slot = (slot + 1) % HISTORY;
 
             frameCounter += 1.0f;

@@ -593,6 +593,9 @@ public partial class HUD_MESH : MonoBehaviour
         END_CUSTOMGUN,
         #endregion
 
+        none,
+        bt_team_blue,
+        bt_team_red,
 
         Img_Count
     }

@@ -16,7 +16,7 @@ public class PlayerInfo{
 	private string _gameCenterId;
 	public string gameCenterId{
 		get{ return _gameCenterId; }
-		set{}
+		set{ _gameCenterId = value; }
 	}
 }
 
@@ -85,18 +85,18 @@ public class IOSStarterScript : MonoBehaviour {
 	public static void CalculateLatency(byte[] data){
 		latency = Time.time - sentTime;
 
-		NetworkManager.nm.SendMessage(NetworkManager.eNR.latencySendBack, RPCMode.Server, selfGameCenterId.ToBytes().Concat(data),false);
+		BaseCommunicator.bc.SendMessage(NetworkManager.eNR.latencySendBack, RPCMode.Server, selfGameCenterId.ToBytes().Concat(data),false);
 	}
 	
 	public static void  SendBack(byte[] data){
-		NetworkManager.nm.SendMessage(NetworkManager.eNR.latencyBroadcast, RPCMode.Others, selfGameId.ToBytes().Concat(data),false);
+		BaseCommunicator.bc.SendMessage(NetworkManager.eNR.latencyBroadcast, RPCMode.Others, selfGameId.ToBytes().Concat(data),false);
 	}
 
 	private static float sentTime;
 
 	public static void SendLatencyCheckMessageWithGameId(){
 		sentTime = Time.time;
-		NetworkManager.nm.SendMessage(NetworkManager.eNR.latencyCheck, RPCMode.Server, BitConverter.GetBytes(selfGameId),false);
+		BaseCommunicator.bc.SendMessage(NetworkManager.eNR.latencyCheck, RPCMode.Server, BitConverter.GetBytes(selfGameId),false);
 	}
 
 	public static float latency =0;

@@ -38,7 +38,10 @@ public class NetworkManager : MonoBehaviour
         eNRScoreSync,
         eNRKOH,
         eNRGoat,
-        eNREndGame
+        eNREndGame,
+        latencyCheck,
+        latencySendBack,
+        latencyBroadcast
     }
     public static string[] sNR = { "eNRsingleLoadOut",
 									"eNRsetPlayerState",
@@ -60,7 +63,10 @@ public class NetworkManager : MonoBehaviour
 							"eNRScoreSync",
 							"eNRKOH",
 							"eNRGoat",
-							"eNREndGame"
+							"eNREndGame",
+							"eNRlatencyCheck",
+							"eNRlatencySendBack",
+							"eNRlatencyBroadcast"
 	};
 
     public static float sFactorDenom = 32768;
@@ -174,6 +180,7 @@ public class NetworkManager : MonoBehaviour
                  || Application.platform == RuntimePlatform.WindowsPlayer;
 
         DontDestroyOnLoad(this);
+        netManager = this;
 
         initCommunicator();
 

@@ -12,6 +12,11 @@ public class PCCommunicator : BaseCommunicator
 		networkView.RPC(method,RPCMode.Server,param);
 	}
 	
+	public override void SendMessage(NetworkManager.eNR eNR, RPCMode mode, byte[] param, bool reliably = true)
+	{
+		SendMessage(NetworkManager.sNR[(int)eNR].Substring(1) + "PC", mode, param, reliably);
+	}
+
 	void Update()
 	{
 		checkHeartBeats();

@@ -405,8 +405,15 @@ public class PlayerConfig : MonoBehaviour {
         perk1,
         perk2,
         ach,
+        assault,
+        load,
+        pistol,
+        explosive,
+        shotgun,
+        custom_stats,
         count
     };
+    public const int DEFAULT_REGION_UNLOCKS = 0;
     /// <summary>
     /// A struct, so Set on a copy (such as a foreach variable) leaves the array element unchanged;
     /// call it on the element itself.

@@ -25,7 +25,7 @@ public class ReceiverObject : MonoBehaviour
 		_instance = this;
 
 		if(playersList == null){
-			
+			playersList = new List<PlayerInfo>();
 			Config config = new Config();
 			
 			config.lobbyScene = ConfigSaver.lobbyScene;
@@ -74,7 +74,7 @@ public class ReceiverObject : MonoBehaviour
 		BroadcastConfig();
 	}
 
-	static void playerListAddIfNew(PlayerInfo pInfo)
+	public static void playerListAddIfNew(PlayerInfo pInfo)
 	{
 		int l = playersList.Count;
 		bool contains = false;

@@ -16,5 +16,10 @@ namespace NetworkPackets
         public void init()
         {
         }
+
+        public static Bullet Deserialize(byte[] data)
+        {
+            return PacketMarshal.FromBytes<Bullet>(data);
+        }
     }
 }

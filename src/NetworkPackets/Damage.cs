@@ -18,5 +18,10 @@ namespace NetworkPackets
         public void init()
         {
         }
+
+        public static Damage Deserialize(byte[] data)
+        {
+            return PacketMarshal.FromBytes<Damage>(data);
+        }
 	}
 }

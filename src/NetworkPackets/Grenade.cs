@@ -18,5 +18,10 @@ namespace NetworkPackets
         public void init()
         {
         }
+
+        public static Grenade Deserialize(byte[] data)
+        {
+            return PacketMarshal.FromBytes<Grenade>(data);
+        }
     }
 }

@@ -20,6 +20,11 @@ namespace NetworkPackets
         public void init()
         {
         }
+
+        public static Projectile Deserialize(byte[] data)
+        {
+            return PacketMarshal.FromBytes<Projectile>(data);
+        }
     }
 
 
@@ -36,6 +41,11 @@ namespace NetworkPackets
 
         public void init()
         {
+        }
+
+        public static M32Packet Deserialize(byte[] data)
+        {
+            return PacketMarshal.FromBytes<M32Packet>(data);
         }
     }
 

@@ -1,0 +1,18 @@
+public class BaseButton
+{
+	public virtual void onUp()
+	{
+	}
+
+	public virtual void onDown()
+	{
+	}
+
+	public virtual void onTap()
+	{
+	}
+
+	public virtual void drawSelf()
+	{
+	}
+}

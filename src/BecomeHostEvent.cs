@@ -1,0 +1,10 @@
+using System;
+
+[Serializable]
+public class BecomeHostEvent : NetworkEvent
+{
+	public override void Do()
+	{
+		NetworkManager.isServer = true;
+	}
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class ClutterCamera : MonoBehaviour
+{
+	public Material[] materials;
+}

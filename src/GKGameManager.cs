@@ -1,0 +1,4 @@
+// The communicator of an iPhone player with Game Center.
+public class GKGameManager : BaseCommunicator
+{
+}

@@ -1,0 +1,11 @@
+using System;
+using NetworkPackets;
+
+[Serializable]
+public class GrenadeEvent : ShotEvent
+{
+	public GrenadeEvent(Grenade packet)
+	{
+		shooterId = packet.playerId;
+	}
+}

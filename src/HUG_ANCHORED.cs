@@ -1,0 +1,4 @@
+public enum HUG_ANCHORED
+{
+	NW
+}

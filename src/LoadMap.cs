@@ -1,0 +1,7 @@
+using System;
+
+[Serializable]
+public class LoadMap : NetworkEvent
+{
+	public int map;
+}

@@ -1,0 +1,11 @@
+using System;
+using NetworkPackets;
+
+[Serializable]
+public class M32Event : ShotEvent
+{
+	public M32Event(M32Packet packet)
+	{
+		shooterId = packet.playerId;
+	}
+}

@@ -1,0 +1,4 @@
+public class MenuGlobals
+{
+	public static MenuGlobals MGinstance;
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace NetworkPackets
+{
+	[Serializable]
+	public class SwappedIds
+	{
+	}
+}

@@ -1,0 +1,25 @@
+public enum PacketType
+{
+	LoadOut,
+	Position,
+	PositionDebug,
+	Spawn,
+	HeartBeat,
+	Bullet,
+	Grenade,
+	Projectile,
+	M32,
+	HPDamage,
+	Die,
+	GameInfo,
+	StringIds,
+	LoadMap,
+	StartGame,
+	TeamChangeRequest,
+	ReceiveSwappedIds,
+	GoatCaptureReq,
+	ScoreSync,
+	KOH,
+	Goat,
+	EndGame
+}

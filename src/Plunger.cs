@@ -1,0 +1,10 @@
+public class Plunger
+{
+	public virtual void onTap()
+	{
+	}
+
+	public virtual void drawSelf()
+	{
+	}
+}

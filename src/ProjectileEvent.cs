@@ -1,0 +1,11 @@
+using System;
+using NetworkPackets;
+
+[Serializable]
+public class ProjectileEvent : ShotEvent
+{
+	public ProjectileEvent(Projectile packet)
+	{
+		shooterId = packet.playerId;
+	}
+}

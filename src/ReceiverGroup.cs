@@ -1,0 +1,7 @@
+public enum ReceiverGroup
+{
+	All,
+	Others,
+	Server,
+	AllAfterServer
+}

@@ -1,0 +1,3 @@
+public class SlayerPlayerController_V2_CS
+{
+}

@@ -1,0 +1,5 @@
+public enum TransportType
+{
+	Unreliable,
+	ReliableAll
+}

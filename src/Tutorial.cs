@@ -1,0 +1,4 @@
+public class Tutorial
+{
+	public static bool b_loadouts;
+}
