@@ -89,7 +89,7 @@ namespace UnityEngine
 		public T GetComponent<T>() where T : Component { return (T)GetComponent(typeof(T)); }
 
 		// a message from a native plug-in: runs the method of that name on each component
-		public void SendMessage(string methodName, object value)
+		public void SendMessage(string methodName, params object[] value)
 		{
 			foreach (Component c in components.ToArray()) Scene.Send(c, methodName, value);
 		}
