@@ -15,14 +15,14 @@ namespace UnityEngine
 			if ((object)obj == null) return;
 			obj.destroyed = true;
 			GameObject go = obj as GameObject;
-			if (go != null)
+			if ((object)go != null)
 			{
 				Scene.objects.Remove(go);
 				foreach (Component c in go.components) c.destroyed = true;
 				go.components.Clear();
 			}
 			Component comp = obj as Component;
-			if (comp != null && (object)comp.gameObject != null) comp.gameObject.components.Remove(comp);
+			if ((object)comp != null && (object)comp.gameObject != null) comp.gameObject.components.Remove(comp);
 		}
 
 		public static void DontDestroyOnLoad(Object target) { }
