@@ -55,6 +55,7 @@ public class NetworkTests
 		NetworkManager.netManager.NSgameInfo();
 		Assert.Equal((byte)PacketType.GameInfo, Assert.Single(c.MCsession.Received)[0]);
 		Assert.Empty(Fresh.peer.Received);
+		Assert.Equal(0, GameInfo.Deserialize(Fresh.Sent(nm => nm.NSgameInfo())).info.id);
 
 		NetworkManager.isServer = false;
 		MCSession gone = new MCSession("gone");
