@@ -8,13 +8,12 @@ namespace SerializeNetworkClass
 		// builds the bytes of an object, named with the assembly that reads it back
 		public class Builder
 		{
-			Stream stream;
 			string assembly;
 			object obj;
 
+			// the stream is the caller's read-only buffer: nothing is written to it
 			public Builder(Stream stream)
 			{
-				this.stream = stream;
 			}
 
 			public Builder WriteAssembly(Assembly a)

@@ -45,11 +45,10 @@ namespace UnityEngine
 		internal static void Clear() { values.Clear(); }
 	}
 
+	// no controller here: every axis rests at 0
 	public static class Input
 	{
-		internal static Dictionary<string, float> axes = new Dictionary<string, float>();
-		public static float GetAxis(string axisName) { float v; return axes.TryGetValue(axisName, out v) ? v : 0; }
-		public static void SetAxis(string axisName, float value) { axes[axisName] = value; }
+		public static float GetAxis(string axisName) { return 0; }
 	}
 
 	public static class Debug

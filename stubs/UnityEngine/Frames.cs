@@ -105,7 +105,6 @@ namespace UnityEngine
 			Time.Reset();
 			Debug.logs.Clear();
 			PlayerPrefs.Clear();
-			Input.axes.Clear();
 			GUI.labels.Clear();
 			Graphics.blits.Clear();
 			Graphics.drawnMeshes.Clear();

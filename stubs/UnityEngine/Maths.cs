@@ -51,12 +51,6 @@ namespace UnityEngine
 		public Quaternion(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
 		public static Quaternion identity { get { return new Quaternion(0, 0, 0, 1); } }
 		public static Quaternion Inverse(Quaternion q) { return new Quaternion(-q.x, -q.y, -q.z, q.w); }
-		// rotation about the y axis, the only one the host's objects use
-		public static Quaternion AngleAxisY(float degrees)
-		{
-			float h = degrees * Mathf.Deg2Rad / 2;
-			return new Quaternion(0, (float)Math.Sin(h), 0, (float)Math.Cos(h));
-		}
 		public static Vector3 operator *(Quaternion q, Vector3 v)
 		{
 			Vector3 u = new Vector3(q.x, q.y, q.z);
