@@ -3,7 +3,7 @@ using UnityEngine;
 
 public static class Level
 {
-	public static GameObject network, receiver, lobby, starter, cam, spawner, climb, rayTest, scores, arena;
+	public static GameObject network, receiver, menu, lobby, starter, cam, spawner, climb, rayTest, scores, arena;
 
 	// a new object, inactive while its components are set up as a scene file would, then awake
 	public static GameObject Make(string name, Vector3 position, params System.Type[] components)
@@ -39,6 +39,8 @@ public static class Level
 		scores.SetActive(true);
 		receiver = Make("ReceiverObject", Vector3.zero, typeof(ReceiverObject));
 		receiver.SetActive(true);
+		menu = Make("MenuGlobals", Vector3.zero, typeof(MenuGlobals));
+		menu.SetActive(true);
 		lobby = Make("MatchLobby", Vector3.zero, typeof(Lobby));
 		lobby.SetActive(true);
 		starter = Make("IOSStarter", Vector3.zero, typeof(IOSStarterScript));
@@ -71,20 +73,18 @@ public static class Level
 		rayTest.SetActive(true);
 	}
 
-	// an arena with pawns and the goat mode running, with its goat
+	// an arena with pawns and the goat mode running, with its goat; the arena and its HUD register on their first frame
 	public static void BuildArena(int pawns)
 	{
 		arena = Make("Arena", Vector3.zero, typeof(Arena), typeof(GameTypeGoat), typeof(HUD));
-		Arena.arena = arena.GetComponent<Arena>();
-		Arena.arena.pawns = new GamePiece[pawns];
+		Arena a = arena.GetComponent<Arena>();
+		a.pawns = new GamePiece[pawns];
 		for (int i = 0; i < pawns; i++)
 		{
-			Arena.arena.pawns[i] = Child(arena, "Pawn" + i, Vector3.zero).AddComponent<GamePiece>();
-			Arena.arena.pawns[i].id = i;
+			a.pawns[i] = Child(arena, "Pawn" + i, Vector3.zero).AddComponent<GamePiece>();
+			a.pawns[i].id = i;
 		}
-		Arena.gameTypeBase = arena.GetComponent<GameTypeGoat>();
 		arena.GetComponent<GameTypeGoat>().goat = Child(arena, "Goat", Vector3.zero).AddComponent<GoatPiece>();
-		HUD.hud = arena.GetComponent<HUD>();
 		arena.SetActive(true);
 	}
 }

@@ -104,6 +104,7 @@ public class Arena : MonoBehaviour {
 	// Use this for initialization
 	void Start ()
 	{	
+		arena = this;
 	}
 	
 	//quick way to set up the arena for other methods

@@ -5,6 +5,11 @@ public class ArenaObject : Arena
 {
 	public int playerId;
 
+	// a spawned object is not the level's arena: it hides Arena's Start, which registers the arena
+	void Start ()
+	{
+	}
+
 	public static ArenaObject Deserialize(byte[] data)
 	{
 		PC_Spawn spawn = PC_Spawn.Deserialize(data);

@@ -51,6 +51,7 @@ public class GameTypeBase : MonoBehaviour {
 
 	void Awake()
 	{
+		Arena.gameTypeBase = this;
 	}
 
 	//client calls this to show scoreboards

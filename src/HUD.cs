@@ -38,6 +38,7 @@ public class HUD : MonoBehaviour {
 	// Use this for initialization
 	void Start () 
 	{
+		hud = this;
 	}
 
 	//called by Arena.cs (GridPawn[] aGP will have the source of the data)

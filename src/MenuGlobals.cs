@@ -1,4 +1,11 @@
-public class MenuGlobals
+using UnityEngine;
+
+public class MenuGlobals : MonoBehaviour
 {
 	public static MenuGlobals MGinstance;
+
+	void Awake()
+	{
+		MGinstance = this;
+	}
 }

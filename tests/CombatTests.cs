@@ -10,6 +10,7 @@ public class CombatTests
 	{
 		Fresh.Network(true);
 		Level.BuildArena(2);
+		Frames.Run(1);
 		byte[] projectile = Fresh.Sent(nm => nm.NSProjectilePacket(1, 0, Vector3.zero, 2));
 		byte[] m32 = Fresh.Sent(nm => nm.NSM32Packet(1, 0, Vector3.zero, 2, 5));
 		Assert.Equal(1, new ProjectileEvent(Projectile.Deserialize(projectile)).shooterId);
@@ -27,6 +28,7 @@ public class CombatTests
 	{
 		Fresh.Network(server);
 		Level.BuildArena(2);
+		Frames.Run(1);
 		byte[] grenade = Fresh.Sent(nm => nm.NSgrenadePacket(1, 2, Vector3.zero, Vector3.zero, (ProjectileInfo)0));
 		Assert.Equal(1, new GrenadeEvent(Grenade.Deserialize(grenade)).shooterId);
 		BaseCommunicator.NRgrenadeReceive(grenade);
@@ -38,6 +40,7 @@ public class CombatTests
 	{
 		BaseCommunicator bc = Fresh.Network(false);
 		Level.BuildArena(2);
+		Frames.Run(1);
 		BaseCommunicator.NRdamageReceive(Fresh.Sent(nm => nm.NSdamagePacket(0, Vector3.zero, Vector3.zero, 10, 1, 0)));
 		Assert.False(HUD.hud.showHitMarker);
 		bc.NRdamageReceivePC(Fresh.Sent(nm => nm.NSdamagePacket(1, Vector3.zero, Vector3.zero, 10, 0, 0)));
@@ -51,6 +54,7 @@ public class CombatTests
 	{
 		BaseCommunicator bc = Fresh.Network(false);
 		Level.BuildArena(2);
+		Frames.Run(1);
 		BaseCommunicator.NRdieReceive(Fresh.Sent(nm => nm.NSdiePacket(1, 0, 3, 0)));
 		Assert.Equal(1, PlayerStats.kills);
 		Assert.Equal(0, PlayerStats.deaths);
@@ -102,6 +106,7 @@ public class CombatTests
 	{
 		BaseCommunicator bc = Fresh.Network(true);
 		Level.BuildArena(3);
+		Frames.Run(1);
 		bc.NRgoatCapReqPC(Fresh.Sent(nm => nm.NSGoatCapReq(2)));
 		Assert.Equal("NRGoatPC", Fresh.LastRPC().name);
 		bc.NRGoatPC((byte[])Fresh.LastRPC().args[0]);
@@ -113,6 +118,7 @@ public class CombatTests
 	{
 		Fresh.Network(true);
 		Level.BuildArena(2);
+		Frames.Run(1);
 		TheRules.tr.TeamId = 1;
 		BaseCommunicator.NRGoat(new GoatEvent { currentPlayerId = 1, teamId = 1 }.Serialize());
 		GoatEvent copy = GoatEvent.Deserialize((byte[])Fresh.LastRPC().args[0]);
@@ -128,6 +134,7 @@ public class CombatTests
 	{
 		Fresh.Network(false);
 		Level.BuildArena(2);
+		Frames.Run(1);
 		TheRules.tr.TeamId = 1;
 		BaseCommunicator.NRGoat(new GoatEvent { currentPlayerId = 1, teamId = 1 }.Serialize());
 		Assert.Null(GoatOwner());

@@ -21,6 +21,7 @@ public static class Fresh
 		Arena.gameTypeBase = null;
 		Arena.localPlayerId = 0;
 		HUD.hud = null;
+		MenuGlobals.MGinstance = null;
 		PlayerStats.kills = 0;
 		PlayerStats.deaths = 0;
 		leaveGame.leftList.Clear();

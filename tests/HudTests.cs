@@ -6,6 +6,7 @@ public class HudTests
 	static Camera MakeCamera()
 	{
 		Fresh.Start();
+		Level.Make("MenuGlobals", Vector3.zero, typeof(MenuGlobals)).SetActive(true);
 		GameObject go = Level.Make("Main Camera", Vector3.zero, typeof(Camera), typeof(HUD_MESH), typeof(ClutterCamera), typeof(HUDFPS), typeof(OnGUIText));
 		Level.Child(go, "PARENT", Vector3.zero);
 		Level.Child(go, "ScreenMesh", Vector3.zero);
@@ -13,6 +14,7 @@ public class HudTests
 		go.SetActive(true);
 		Camera cam = go.GetComponent<Camera>();
 		go.GetComponent<HUD_MESH>().init(cam);
+		Assert.DoesNotContain("Error: MG null", Debug.logs);
 		HUD_MESH.Flush();
 		Graphics.drawnMeshes.Clear();
 		return cam;

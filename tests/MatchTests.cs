@@ -10,6 +10,7 @@ public class MatchTests
 	{
 		Fresh.Start();
 		Level.BuildArena(1);
+		Frames.Run(1);
 		BaseCommunicator.NRStartGame(new byte[0]);
 		Assert.False(Arena.gameTypeBase.gameStarted);
 		Level.Network();
@@ -46,6 +47,7 @@ public class MatchTests
 	{
 		Fresh.Network(server);
 		Level.BuildArena(2);
+		Frames.Run(1);
 		BaseCommunicator.NRsetPlayerState(new SetPlayerState { id = 1, x = 5 }.Serialize());
 		Assert.Equal(new Vector3(5, 0, 0), Arena.arena.pawns[1].transform.position);
 		Assert.Equal(server ? new[] { "NRsetPlayerStatePC" } : new string[0], NetworkView.sent.ConvertAll(c => c.name));
