@@ -11,7 +11,8 @@ namespace NetworkPackets
 		{
 			upper = 1,
 			lower = 2,
-			object_animation = 4
+			object_animation = 4,
+			full = upper | lower
 		}
 
 		public int bitMask;
