@@ -15,7 +15,7 @@ public static class Program
 		HUDFPS.showIt = true;
 		Network.isServer = true;
 		NetworkManager.isServer = true;
-		Network.connections = new NetworkPlayer[] { new NetworkPlayer(0), new NetworkPlayer(1) };
+		Network.connections = new NetworkPlayer[] { new NetworkPlayer(1) };
 		// the player as Game Center's sign-in would give it
 		ReceiverObject.selfInfo = new PlayerInfo { alias = "Slayer", gameId = 0, gameCenterId = "G:host" };
 

@@ -294,7 +294,8 @@ public partial class BaseCommunicator : MonoBehaviour
 		TeamChangeRequest r = TeamChangeRequest.Deserialize(data);
 		if(r.id < 0 || r.id >= playersLoadOutArray.Length)
 			return;
-		playersLoadOutArray[r.id] .teamId = r.teamId;
+		if(playersLoadOutArray[r.id] != null)
+			playersLoadOutArray[r.id] .teamId = r.teamId;
 		if(Network.isServer){
 			bc.SendMessage("NRTeamChangeRequestPC",RPCMode.AllBuffered,data);
 		}else{
@@ -417,15 +418,15 @@ public partial class BaseCommunicator : MonoBehaviour
 	{
 		if(Network.isServer)
 		{
-			for(int i=0; i<playerCount; i++)
+			for(int i=1; i<playerCount; i++)
 			{
 				if(heartBeats[i]!=0 && timeOutTime*1000 < time - heartBeats[i] )
 				{
 					heartBeats[i]=0;
 					BaseCommunicator.playersLoadOutArray[i]=null;
 					leaveGame.leftList.Add(namesArray[i]);
-					Network.RemoveRPCs(Network.connections[i]);
-				    Network.CloseConnection (Network.connections[i], true);
+					Network.RemoveRPCs(Network.connections[i-1]);
+				    Network.CloseConnection (Network.connections[i-1], true);
 					namesArray[i]="";
 					Debug.Log("Removing RPCs");
 

@@ -15,10 +15,12 @@ public class CommunicatorTests
 	{
 		BaseCommunicator bc = Fresh.Network(true);
 		bc.playerCount = 2;
-		Network.connections = new NetworkPlayer[] { new NetworkPlayer(0), new NetworkPlayer(1) };
+		Network.connections = new NetworkPlayer[] { new NetworkPlayer(1) };
+		BaseCommunicator.namesArray[0] = "Host";
 		BaseCommunicator.namesArray[1] = "Guest";
 		BaseCommunicator.playersLoadOutArray[1] = new LoadOutPacket();
-		Frames.Run(3);
+		Frames.Run(30 * 3);
+		bc.OnPlayerDisconnectedCom(new NetworkPlayer(2));
 		BaseCommunicator.NRHeartBeat(HeartBeatOf(1));
 		BaseCommunicator.NRHeartBeat(HeartBeatOf(5000));
 		Frames.Run(30 * 4);
