@@ -857,6 +857,7 @@ public partial class HUD_MESH : MonoBehaviour
         if (Vector3.Angle(direction, cam.transform.forward) > 90)
         {
             DrawImageOnScreenWithScale(I, worldPos, 1f, true);
+            return;
         }
 
         float angle1 = Vector3.Angle(direction, cam.transform.up);

@@ -55,9 +55,10 @@ public class HudTests
 		HUD_MESH.DrawImageOnScreen2DWithScale(HUD_MESH.ImgName.MP5, new Vector2(1.5f, 0.5f));
 		HUD_MESH.DrawImageOnScreenWithScale(HUD_MESH.ImgName.MP5, new Vector3(0, 0, 10), 1, true);
 		HUD_MESH.DrawImageOnScreenWithScale(HUD_MESH.ImgName.MP5, new Vector3(0, 0, -10), 1, true);
+		HUD_MESH.DrawImageOnScreenWithWorldSizeAndDistScale(HUD_MESH.ImgName.MP5, new Vector3(0, 0, 10), 1);
 		HUD_MESH.pushProgressBarRelViewPort(HUD_MESH.ImgName.progressBack, HUD_MESH.ImgName.progressFront, new Vector2(0, 0), new Vector2(0.5f, 0.1f), 0.5f);
 		HUD_MESH.pushQuadIPH4Framed(HUD_MESH.ImgName.MP5, 0.5f, 0.5f, 0.1f, 0.1f);
-		Assert.Equal(7 * 6, FlushOne().triangles.Length);
+		Assert.Equal(8 * 6, FlushOne().triangles.Length);
 	}
 
 	[Fact]
