@@ -37,7 +37,7 @@ public class ReceiverObject : MonoBehaviour
 				config.charName=SLocalizationManager.GetValue("GMPlayer.PlayerName");
 			}
 			
-			using (System.IO.MemoryStream mem = new System.IO.MemoryStream(new byte[4096] ,false)){
+			using (System.IO.MemoryStream mem = new System.IO.MemoryStream(new byte[4096] ,true)){
 				new SerializeNetworkClass.ByteHelper.Builder(mem)
 					.WriteAssembly(typeof(ConfigTransporter).Assembly)
 						.Type(config)

@@ -8,12 +8,13 @@ namespace SerializeNetworkClass
 		// builds the bytes of an object, named with the assembly that reads it back
 		public class Builder
 		{
+			Stream stream;
 			string assembly;
 			object obj;
 
-			// the stream is the caller's read-only buffer: nothing is written to it
 			public Builder(Stream stream)
 			{
+				this.stream = stream;
 			}
 
 			public Builder WriteAssembly(Assembly a)
@@ -28,10 +29,12 @@ namespace SerializeNetworkClass
 				return this;
 			}
 
-			// the bytes for the given player: the assembly's name, then the object
+			// the bytes for the given player: the assembly's name, then the object, written to the stream
 			public byte[] ExtractSendFor(int playerId)
 			{
-				return assembly.ToBytes().Concat(BitSerializer.Serialize(obj));
+				byte[] bytes = assembly.ToBytes().Concat(BitSerializer.Serialize(obj));
+				stream.Write(bytes, 0, bytes.Length);
+				return bytes;
 			}
 		}
 	}
