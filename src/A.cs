@@ -99,6 +99,7 @@ public class A : MonoBehaviour
 	private void doStateInit(){
         // reset script act once animations
 		playList.Clear();
+		playState.Clear();
 				
 		if(gp.glideAnim)
 		{

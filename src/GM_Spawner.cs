@@ -20,8 +20,10 @@ public class GM_Spawner : MonoBehaviour {
 	void Start () {
 		
 		BaseCommunicator bc = FindObjectOfType(typeof(BaseCommunicator)) as BaseCommunicator;
-		if (bc == null)
+		if (bc == null){
 			Debug.LogError("Reference to BaseCommunicator not set!");
+			return;
+		}
 		
 		PC_Spawn _spawn = new PC_Spawn();
 		_spawn.position = _spawn.InverseapplyScale(transform.position);

@@ -62,7 +62,7 @@ public class GameType : MonoBehaviour {
 	private void OnGUI()
 	{
 	if(showGameMenu!=false){
-		if ( GUI . Button ( new Rect ( Screen.width/24, Screen.height/8, 5*Screen.width/24 , 3*Screen.height/16 ),"Search Stronghold" ) ) 
+		if ( GUI . Button ( new Rect ( Screen.width/24, Screen.height/8, 5*Screen.width/24 , 3*Screen.height/16 ),"Search Stronghold" ) || doWindow0 ) 
 	    {
 			GUI.Window ( 0 ,  new Rect( 24, Screen.height/8, Screen.width-48, 3*Screen.height/16 ), ShowGameOptions," ");
 			doWindow0 =true;

@@ -189,6 +189,7 @@ public class RayCastPerformanceTest : MonoBehaviour
         Physics.Raycast(From.position,
                         To.position - From.position,
                         out hit,
+                        Mathf.Infinity,
                         LayerMasks.Bullet_HitTest))
         {
         }
@@ -217,6 +218,7 @@ public class RayCastPerformanceTest : MonoBehaviour
             float currentDistance = Mathf.Infinity;
             RaycastHit[] hits = Physics.RaycastAll(From.position,
                                 To.position - From.position,
+                                Mathf.Infinity,
                                 LayerMasks.Bullet_HitTest);
             for (int i = 0; i < hits.Length; i++)
             {
