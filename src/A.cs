@@ -127,7 +127,7 @@ public class A : MonoBehaviour
 		}
 	}
 	
-	public void printIsPLaying(){
+	public void printIsPlaying(){
 		string n = "";
 		for(int i = 0; i < playList.Count; i++)
 			n += animNames[playList[i]] + " " + playState[i] +",";

@@ -111,6 +111,6 @@ public partial class BaseCommunicator
 	[RPC]
 	public void NRlatencySendBackPC(byte[] data)
 	{
-		IOSStarterScript.RecieveInverse(data);
+		IOSStarterScript.ReceiveInverse(data);
 	}
 }

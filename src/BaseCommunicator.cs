@@ -498,7 +498,7 @@ public partial class BaseCommunicator : MonoBehaviour
 		leaveGame.leftList.Add(loadingText.listOfNames[(Player.ToString().ToInt())]);
 	}
 
-	public void updatLoadOuts( byte[] data)
+	public void updateLoadOuts( byte[] data)
 	{
 		LoadOutInput personalLoadOut  = LoadOutInput.Deserialize(data);
 		if(personalLoadOut.id < 0 || personalLoadOut.id >= ReceiverObject.playersList.Count || personalLoadOut.id >= playersLoadOutArray.Length)
@@ -506,21 +506,21 @@ public partial class BaseCommunicator : MonoBehaviour
 		
 		
 		
-		PlayerInfo _PI = ReceiverObject.selfInfo;
-		PlayerInfo _Pr = ReceiverObject.playersList[personalLoadOut.id];
-		if(_PI.gameId==_Pr.gameId)
+		PlayerInfo self = ReceiverObject.selfInfo;
+		PlayerInfo player = ReceiverObject.playersList[personalLoadOut.id];
+		if(self.gameId==player.gameId)
 		{
 			Tutorial.b_loadouts = true;
 			setLoadOut(personalLoadOut);
 		}
 		else
 		{
-			Debug.Log("personalLoadOut.loadOut.when(dead)ID  playerOut's id" + playersLoadOutArray[_PI.gameId].when);
+			Debug.Log("personalLoadOut.loadOut.when(dead)ID  playerOut's id" + playersLoadOutArray[self.gameId].when);
 			playersLoadOutArray[personalLoadOut.id] = personalLoadOut.loadout;
 			
 		}
-		_Pr.teamId = personalLoadOut.teamId;
-		ReceiverObject.playersList[_Pr.gameId] = _Pr;
+		player.teamId = personalLoadOut.teamId;
+		ReceiverObject.playersList[player.gameId] = player;
 	}
 	
 	

@@ -20,7 +20,7 @@ public class HUDFPS : MonoBehaviour
     private float[] fpss;
     private int slot = 0;
     private float frameCounter = 0.0f;
-    private float summer = 30.0f;
+    private float fpsAverage = 30.0f;
 
     private double fps = 0.0f;
 
@@ -46,13 +46,13 @@ public class HUDFPS : MonoBehaviour
             if (fps > 0)
                 Debug.Log("frame took " + fps + " seconds... " + 1f / fps + " fps");
 
-            summer -= fpss[slot] / HISTORY;
+            fpsAverage -= fpss[slot] / HISTORY;
             fpss[slot] = (float)(1.0f / fps);
-            summer += fpss[slot] / HISTORY;
+            fpsAverage += fpss[slot] / HISTORY;
             slot = (slot + 1) % HISTORY;
 
             frameCounter += 1.0f;
-            output = "FPS = " + Mathf.Round(summer);
+            output = "FPS = " + Mathf.Round(fpsAverage);
         }
     }
 
@@ -63,7 +63,7 @@ public class HUDFPS : MonoBehaviour
             string HudWeaponStats = PlayerPrefs.GetString("HUDWeaponStats");
             int HudFPS = int.Parse(HudWeaponStats.Substring(2, 1));
             if(HudFPS==1)
-                OnGUIText.addStringToScreen(2, 2, output, HUG_ANCHORED.NW, 15);
+                OnGUIText.addStringToScreen(2, 2, output, HUD_ANCHORED.NW, 15);
         }
     }
 }

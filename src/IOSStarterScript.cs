@@ -106,7 +106,7 @@ public class IOSStarterScript : MonoBehaviour {
 	}
 	
 	
-	public static void  RecieveInverse(byte[] arr){
+	public static void  ReceiveInverse(byte[] arr){
 	}
 
 

@@ -11,12 +11,12 @@ public class LeadershipBoards : MonoBehaviour
 	// 5 - Player 
 	// 6 - Friends
 
-    private string[] frindsIds = new string[0];
+    private string[] friendsIds = new string[0];
 	/// <summary>
-	/// Starts false, and frindsIds starts as an empty array rather than null, so early reads see no
+	/// Starts false, and friendsIds starts as an empty array rather than null, so early reads see no
 	/// friends.
 	/// </summary>
-	private bool frindsScore = false;
+	private bool friendsScore = false;
 
     void Start()
     {        

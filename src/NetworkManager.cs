@@ -248,8 +248,8 @@ public class NetworkManager : MonoBehaviour
 
         if (Everyone)
         {
-            StartCoroutine(Coroutine());
-            IEnumerator Coroutine()
+            StartCoroutine(waitASecond());
+            IEnumerator waitASecond()
             {
                 yield return new WaitForSeconds(1);
             }
@@ -470,12 +470,12 @@ public class NetworkManager : MonoBehaviour
     }
 
 	public void NSRequestTeamChange(int slotA, int teamA, int slotB, int teamB){
-		byte[] whyKill = new byte[4];
-		whyKill[0] = (byte)(slotA);
-		whyKill[1] = (byte)(teamA);
-		whyKill[2] = (byte)(slotB);
-		whyKill[3] = (byte)(teamB);
-		communicator.SendNetworkPacket(whyKill,
+		byte[] request = new byte[4];
+		request[0] = (byte)(slotA);
+		request[1] = (byte)(teamA);
+		request[2] = (byte)(slotB);
+		request[3] = (byte)(teamB);
+		communicator.SendNetworkPacket(request,
 		                               TransportType.ReliableAll,	
 		                               ReceiverGroup.Server,
 		                               PacketType.TeamChangeRequest);
@@ -491,10 +491,10 @@ public class NetworkManager : MonoBehaviour
 	}
 		
 	public void NSGoatCapReq(int reqId){
-		GoatCaptureReq G = new GoatCaptureReq();
-		G.RequesterId = (byte)reqId;
+		GoatCaptureReq req = new GoatCaptureReq();
+		req.RequesterId = (byte)reqId;
 		op.SetLength (0);
-		bin.Serialize(op, G);		
+		bin.Serialize(op, req);		
 		communicator.SendNetworkPacket(op.ToArray(),
 									    TransportType.ReliableAll,
 										ReceiverGroup.AllAfterServer,

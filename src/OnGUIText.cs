@@ -6,7 +6,7 @@ public class OnGUIText : MonoBehaviour
 {
 	static List<KeyValuePair<Rect, string>> texts = new List<KeyValuePair<Rect, string>>();
 
-	public static void addStringToScreen(int x, int y, string text, HUG_ANCHORED anchor, int size)
+	public static void addStringToScreen(int x, int y, string text, HUD_ANCHORED anchor, int size)
 	{
 		texts.Add(new KeyValuePair<Rect, string>(new Rect(x, y, Screen.width - x, size), text));
 	}

@@ -341,7 +341,7 @@ public class PlayerConfig : MonoBehaviour {
     public static void Debug_printFilePaths() {
     }
 
-    public static void Debug_DeleteFilePahts() {
+    public static void Debug_DeleteFilePaths() {
     }
 
     public static void Debug_printCurrentConfig() {

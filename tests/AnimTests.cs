@@ -69,7 +69,7 @@ public class AnimTests
 		Assert.Equal(new[] { 1, 0 }, a.playStatePrev);
 		a.printPlayList();
 		Assert.Equal("\tmale_full_climb_left", Debug.logs[Debug.logs.Count - 1]);
-		a.printIsPLaying();
+		a.printIsPlaying();
 		Assert.Contains("is playing: male_full_climb_back 1,male_full_climb_forward 0,male_full_climb_left 0,\t\tAnn", Debug.logs);
 		Assert.Equal("1,0,0,", Debug.logs[Debug.logs.Count - 1]);
 	}

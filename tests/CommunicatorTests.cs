@@ -77,14 +77,14 @@ public class CommunicatorTests
 	{
 		BaseCommunicator bc = Fresh.Network(true);
 		ReceiverObject.playersList = new List<PlayerInfo> { ReceiverObject.selfInfo, new PlayerInfo { gameId = 1 } };
-		bc.updatLoadOuts(new LoadOutInput { id = 0, teamId = 1, loadout = new LoadOutPacket { name = "mine" } }.Serialize());
+		bc.updateLoadOuts(new LoadOutInput { id = 0, teamId = 1, loadout = new LoadOutPacket { name = "mine" } }.Serialize());
 		Assert.True(Tutorial.b_loadouts);
 		Assert.Equal("mine", ConfigSaver.playerLoadOut.name);
 		Assert.Equal(1, ReceiverObject.playersList[0].teamId);
-		bc.updatLoadOuts(new LoadOutInput { id = 1, teamId = 0, loadout = new LoadOutPacket { name = "theirs" } }.Serialize());
+		bc.updateLoadOuts(new LoadOutInput { id = 1, teamId = 0, loadout = new LoadOutPacket { name = "theirs" } }.Serialize());
 		Assert.Equal("theirs", BaseCommunicator.playersLoadOutArray[1].name);
 		Assert.Equal("mine", ConfigSaver.playerLoadOut.name);
-		bc.updatLoadOuts(new LoadOutInput { id = 2 }.Serialize());
+		bc.updateLoadOuts(new LoadOutInput { id = 2 }.Serialize());
 		Assert.Null(BaseCommunicator.playersLoadOutArray[2]);
 	}
 

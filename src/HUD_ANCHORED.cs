@@ -1,0 +1,4 @@
+public enum HUD_ANCHORED
+{
+	NW
+}

@@ -1,4 +1,0 @@
-public enum HUG_ANCHORED
-{
-	NW
-}
