@@ -77,7 +77,7 @@ public class A : MonoBehaviour
 	
 	private void cleanPlayList(){ // removes "script influenced played animations from the play list.
 		for(int i = playList.Count - 1; i >= 0; i--){
-			if(animStates[(int)playList[i]].length <= animStates[(int)playList[i]].time + Time.deltaTime&& playState[i] != 1){
+			if(animStates[playList[i]].length <= animStates[playList[i]].time + Time.deltaTime&& playState[i] != 1){
 				playList.RemoveAt(i);
 				playState.RemoveAt(i);
 

@@ -271,8 +271,7 @@ public partial class BaseCommunicator : MonoBehaviour
 
 	public static void NRStringIds(byte[] data)
 	{
-		string[] strArray=new string[1000];
-		strArray = (string[])BitSerializer.Deserialize(data);
+		string[] strArray = (string[])BitSerializer.Deserialize(data);
 		strArray.CopyTo(namesArray,0);
 		
 		if(Network.isServer)
@@ -358,8 +357,7 @@ public partial class BaseCommunicator : MonoBehaviour
 	}
 	
 	private static void SynchLoadOuts(byte[] arr){
-		string[] strArray=new string[1000];
-		strArray = (string[]) BitSerializer.Deserialize(arr, 0, arr.Length);
+		string[] strArray = (string[]) BitSerializer.Deserialize(arr, 0, arr.Length);
 		strArray.CopyTo(namesArray,0);
 		
 	}
@@ -477,8 +475,7 @@ public partial class BaseCommunicator : MonoBehaviour
 	
 	public static void NRStartGame(byte[] data){
 		when_net_is_ready.do_when_ready(()=> {
-			StartGameEvent sge = new StartGameEvent();
-			sge.Do();
+			(new StartGameEvent()).Do();
 		});
 	}
 

@@ -308,7 +308,7 @@ public class NetworkManager : MonoBehaviour
 		bin.Serialize (op, _positionS);
 
 		communicator.SendNetworkPacket (op.ToArray (), TransportType.Unreliable, ReceiverGroup.Server, PacketType.HeartBeat);
-		sentTime = (float)_positionS.TS;
+		sentTime = _positionS.TS;
 	}
 
     //Generic...Bullet

@@ -108,17 +108,17 @@ public class ReceiverObject : MonoBehaviour
 
 	public static void  Demo(byte[] arr){
 
-		switch((int)TheRules.eLvl)
+		switch(TheRules.eLvl)
 		{
-			case (int)TheRules.EWalkthrough.level4: TheRules.eLvl = TheRules.EWalkthrough.level1;
+			case TheRules.EWalkthrough.level4: TheRules.eLvl = TheRules.EWalkthrough.level1;
 				if(WalkthroughUI.instance != null)
 				{
 					WalkthroughUI.instance.showPressToContinue();
 				}
 				break;
-			case (int)TheRules.EWalkthrough.level1: TheRules.eLvl = TheRules.EWalkthrough.level2;break;
-			case (int)TheRules.EWalkthrough.level2: TheRules.eLvl = TheRules.EWalkthrough.level3;break;
-			case (int)TheRules.EWalkthrough.level3: TheRules.eLvl = TheRules.EWalkthrough.level4;break;
+			case TheRules.EWalkthrough.level1: TheRules.eLvl = TheRules.EWalkthrough.level2;break;
+			case TheRules.EWalkthrough.level2: TheRules.eLvl = TheRules.EWalkthrough.level3;break;
+			case TheRules.EWalkthrough.level3: TheRules.eLvl = TheRules.EWalkthrough.level4;break;
 		default: TheRules.eLvl = TheRules.EWalkthrough.level4; break; 
 		
 		}
