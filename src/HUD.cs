@@ -26,10 +26,9 @@ public class HUD : MonoBehaviour {
 	private const float sensorFadeTime=1f; //weird algorithm - its not SOLELY the fadetime...
 	public float[] shotTimers;
 	/// <summary>
-	/// Same 50 as radarRange, so sound sensing and radar reach the same distance. Change both
-	/// together.
+	/// Set to radarRange, so sound sensing and radar reach the same distance.
 	/// </summary>
-	private const float sensorRange=50f;
+	private const float sensorRange=radarRange;
 	
 	//for hit marker
 	public bool showHitMarker =false;

@@ -33,7 +33,7 @@ public class AnimTests
 		a.playNetAnim(new Anim { bitMask = (int)Anim.RoleMask.lower, name = "run_back_loop" });
 		Assert.True(a.gp.shouldLowerMove);
 		Assert.Equal((int)A.e.male_lower_run_back_loop, a.playList[1]);
-		a.playNetAnim(new Anim { bitMask = 3, name = "climb_back", playState = 2 });
+		a.playNetAnim(new Anim { bitMask = (int)Anim.RoleMask.full, name = "climb_back", playState = 2 });
 		Assert.True(a.gp.shouldUpperMove && a.gp.shouldLowerMove);
 		Assert.Equal((int)A.e.male_full_climb_back, a.playList[2]);
 		Assert.Throws<ArgumentException>(() => a.playNetAnim(new Anim { bitMask = (int)Anim.RoleMask.upper, name = "no_such" }));
