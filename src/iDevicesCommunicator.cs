@@ -117,13 +117,13 @@ public class iDevicesCommunicator : BaseCommunicator {
 	
 	//disconnects a player, all logic only executes if I'm the match server
 	//MUST be static so I can call it from Ragdoll
-	public static void PlayerDisconencted(string id)
+	public static void PlayerDisconnected(string id)
 	{
 	}
 	
 	/// <summary>
-	/// This is a separate method from the static PlayerDisconencted. C# tells them apart by exact
-	/// spelling and case, so check which one a call reaches.
+	/// This is a separate method from the static PlayerDisconnected. C# tells them apart by case,
+	/// so check which one a call reaches.
 	/// </summary>
 	public void playerDisconnected(string id)
 	{
