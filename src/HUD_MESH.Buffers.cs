@@ -2,7 +2,8 @@ using UnityEngine;
 
 public partial class HUD_MESH
 {
-	// the batch of quads, maxVerts long; a literal, as the order of static initializers across partial files is unspecified
+	// the batch of quads, maxVerts long (a literal: the order of static initializers
+	// across the files of a partial class is unspecified, so maxVerts may not be set yet)
 	static Vector3[] vertices = new Vector3[65535];
 	static Color[] colors = new Color[65535];
 	static Vector2[] uvs = new Vector2[65535];
